@@ -8,744 +8,744 @@ internal partial class Module {
 			/// Unmanaged entry points into the native runtime and engine. Arguments pass straight
 			/// through with no marshalling except bool returns, which are one-byte values (I1).
 			/// </summary>
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int memcmp(void* p0, void* p1, uint p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe uint strlen(sbyte* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void* memchr(void* p0, int p1, uint p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void* memmove(void* p0, void* p1, uint p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static _Ctypevec _Getctype();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void LockitDestructor(std._Lockit* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe std._Lockit* LockitConstructor(std._Lockit* p0, int p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void delete(void* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void ReleaseMemory(void* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void free(void* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void IosBaseDestructor(std.ios_base* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe CBaseObject* BaseObjectFromName(CBaseObject* p0, std.c* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void* NewArray(uint p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void* @new(uint p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe CBaseObject* BaseObjectConstructor(CBaseObject* p0, CBaseObject* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void BaseObjectDestructor(CBaseObject* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int DefWindowProcA(HWND__* p0, uint p1, uint p2, int p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool ConsoleProcessMouse(CONSOLE.CConsole* p0, int p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool ConsoleProcessMessage(CONSOLE.CConsole* p0, uint p1, int p2, int p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool ConsoleProcessKeyDown(CONSOLE.CConsole* p0, byte p1, int p2, int p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool ConsoleProcessKeyUp(CONSOLE.CConsole* p0, byte p1, int p2, int p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void PostQuitMessage(int p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void ConsoleResize(CONSOLE.CConsole* p0, int p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void GraphicsResize(GRAPHICS.CGraphicsEngine* p0, int p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void BaseObjectRender(CBaseObject* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void IosBaseClear(std.ios_base* p0, int p1, bool p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void MutexLock(std._Mutex* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void MutexUnlock(std._Mutex* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void LocinfoDestructor(std._Locinfo* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe std._Locinfo* LocinfoConstructor(std._Locinfo* p0, sbyte* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int _Tolower(int p0, _Ctypevec* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int _Toupper(int p0, _Ctypevec* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void MutexDestructor(std._Mutex* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void StringThrowOutOfRange(std._String_base* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void FacetRegister(std.locale.facet* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe bad_cast* BadCastConstructor(bad_cast* p0, sbyte* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe std.locale.facet* LocaleGetFacet(std.locale* p0, uint p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static int __CxxQueryExceptionSize();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int __CxxDetectRethrow(void* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe std.locale* LocaleConstructor(std.locale* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe std._Mutex* MutexConstructor(std._Mutex* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int setvbuf(_iobuf* p0, sbyte* p1, int p2, uint p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int fflush(_iobuf* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int ungetc(int p0, _iobuf* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static bool UncaughtException();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void StringThrowLengthError(std._String_base* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void IosBaseAddStandard(std.ios_base* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void IosBaseInit(std.ios_base* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void ExceptionDestructor(exception* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe BEHAVIOR.CBehavior* BehaviorCopyConstructor(BEHAVIOR.CBehavior* p0, BEHAVIOR.CBehavior* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void PaintBehaviorDestructor(BEHAVIOR.CPaintBehavior* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void BaseObjectDump(CBaseObject* p0, int p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe _iobuf* OpenFile(sbyte* p0, int p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int fgetc(_iobuf* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe uint fwrite(void* p0, uint p1, uint p2, _iobuf* p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe exception* ExceptionConstructor(exception* p0, exception* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe exception* ExceptionConstructor(exception* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int fputc(int p0, _iobuf* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int fgetpos(_iobuf* p0, long* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int fseek(_iobuf* p0, int p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int fsetpos(_iobuf* p0, long* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int fclose(_iobuf* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe std.l* StreamWrite(std.l* p0, MATH.n* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe CBaseObject* BaseObjectGetChild(CBaseObject* p0, std.c* p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void BaseObjectAddChild(CBaseObject* p0, CBaseObject* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void SoundEngineUpdate(SOUND.CSoundEngine* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void PhysicsEngineUpdate(PHYSICS.CPhysicsEngine* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void VectorInitialize(MATH.n* p0, uint p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void SeedRandom(uint p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void InitializeGlobals();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void IdManagerUpdate(ID.CIDManager* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void NetworkUpdate(NETWORK.CNetwork* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool NetworkIsConnected(NETWORK.CNetwork* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool NetworkIsHost(NETWORK.CNetwork* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool BaseObjectParseLine(CBaseObject* p0, std.c* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool BaseObjectContains(CBaseObject* p0, CBaseObject* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe SOUND.CSFX* SfxConstructor(SOUND.CSFX* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.COMiniMapSurface* MiniMapSurfaceConstructor(GRAPHICS.COMiniMapSurface* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe AI.CRacingLine* RacingLineConstructor(AI.CRacingLine* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CFlyingCamera* FlyingCameraConstructor(GRAPHICS.CFlyingCamera* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CFreeCamera* FreeCameraConstructor(GRAPHICS.CFreeCamera* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CRaceCamera* RaceCameraConstructor(GRAPHICS.CRaceCamera* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CSpinningCamera* SpinningCameraConstructor(GRAPHICS.CSpinningCamera* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.COrbitalCamera* OrbitalCameraConstructor(GRAPHICS.COrbitalCamera* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CTrackingCamera* TrackingCameraConstructor(GRAPHICS.CTrackingCamera* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CCamera* CameraConstructor(GRAPHICS.CCamera* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CHUD* HudConstructor(GRAPHICS.CHUD* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CGameWorld* GameWorldConstructor(GRAPHICS.CGameWorld* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CRShaderProgram* ShaderProgramConstructor(GRAPHICS.CRShaderProgram* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.COParticleSystem* ParticleSystemConstructor(GRAPHICS.COParticleSystem* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.COModel* ModelObjectConstructor(GRAPHICS.COModel* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CRModel* ModelResourceConstructor(GRAPHICS.CRModel* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CSkybox* SkyboxConstructor(GRAPHICS.CSkybox* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.COHeightMap* HeightMapConstructor(GRAPHICS.COHeightMap* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.COSurface* SurfaceConstructor(GRAPHICS.COSurface* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.COSphere* SphereConstructor(GRAPHICS.COSphere* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CRBillboard* BillboardConstructor(GRAPHICS.CRBillboard* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.COBase* ObjectBaseConstructor(GRAPHICS.COBase* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.COText* TextConstructor(GRAPHICS.COText* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CRFont* FontConstructor(GRAPHICS.CRFont* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CRQuadric* QuadricConstructor(GRAPHICS.CRQuadric* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CRColoredSkin* ColoredSkinConstructor(GRAPHICS.CRColoredSkin* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe GRAPHICS.CRTexture* TextureConstructor(GRAPHICS.CRTexture* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe CGameObject* GameObjectConstructor(CGameObject* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void* AllocateGameObject(uint p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe CBaseObject* BaseObjectConstructor(CBaseObject* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void* AllocateBaseObject(uint p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool BaseObjectIsAncestorOf(CBaseObject* p0, CBaseObject* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe TIMER.CGameTimer* GameTimerConstructor(TIMER.CGameTimer* p0, std.c* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void* AllocateConsole(uint p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe CONSOLE.CConsole* ConsoleConstructor(CONSOLE.CConsole* p0, int p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe SOUND.CSoundEngine* SoundEngineConstructor(SOUND.CSoundEngine* p0, std.c* p1, std.c* p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe PHYSICS.CPhysicsEngine* PhysicsEngineConstructor(PHYSICS.CPhysicsEngine* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe NETWORK.CNetwork* NetworkCreate(NETWORK.CNetwork* p0, std.c* p1, int p2, ushort p3, ushort p4);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe INPUT.CInputEngine* InputEngineConstructor(INPUT.CInputEngine* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void BaseObjectUpdate(CBaseObject* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void BaseObjectClear(CBaseObject* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int DispatchMessageA(tagMSG* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int TranslateMessage(tagMSG* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int PeekMessageA(tagMSG* p0, HWND__* p1, uint p2, uint p3, uint p4);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static _Cvtvec _Getcvt();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void NetworkSetHost(NETWORK.CNetwork* p0, bool p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe uint NetworkGetId(NETWORK.CNetwork* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe BEHAVIOR.CBehavior* CreateBehavior(std.c* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void FontPrint(GRAPHICS.CRFont* p0, std.c* p1, int p2, int p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void glBindTexture(uint p0, uint p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void glDisable(uint p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void glColor4f(float p0, float p1, float p2, float p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void glTranslatef(float p0, float p1, float p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void glLoadIdentity();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void GraphicsUseShader(GRAPHICS.CGraphicsEngine* p0, GRAPHICS.CRShaderProgram* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void GraphicsResetShader(GRAPHICS.CGraphicsEngine* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void BaseObjectWrite(CBaseObject* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void PhysicsEngineSetLevel(PHYSICS.CPhysicsEngine* p0, MANAGER.CRaceLevel* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe uint strtoul(sbyte* p0, sbyte** p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int* _errno();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe lconv* localeconv();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe int strtol(sbyte* p0, sbyte** p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe long _strtoi64(sbyte* p0, sbyte** p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe ulong _strtoui64(sbyte* p0, sbyte** p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe float _Stof(sbyte* p0, sbyte** p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe double _Stod(sbyte* p0, sbyte** p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe double _Stold(sbyte* p0, sbyte** p1, int p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void StrstreamDestructor(std.strstream* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void glPopMatrix();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void glRotatef(float p0, float p1, float p2, float p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void glScalef(float p0, float p1, float p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void glPushMatrix();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void BaseObjectRemoveChild(CBaseObject* p0, CBaseObject* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void StrstreambufInit(std.strstreambuf* p0, int p1, sbyte* p2, sbyte* p3, int p4);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void StrstreambufDestructor(std.strstreambuf* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe std.j* StreamRead(std.j* p0, MATH.m* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe uint strcspn(sbyte* p0, sbyte* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe CBaseObject* BaseObjectFindChild(CBaseObject* p0, std.c* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe std.l* StreamWrite(std.l* p0, MATH.m* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void GlobalReset();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void MatrixSet(MATH.SMatrix16* p0, MATH.o* p1, MATH.o* p2, MATH.o* p3, MATH.o* p4);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe MATH.SMatrix16* MatrixMultiplyAssign(MATH.SMatrix16* p0, MATH.SMatrix16* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void PhysicsObjectDestructor(PHYSICS.CPhysicsObject* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void glMultMatrixf(float* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool GameWorldIsInView(GRAPHICS.CGameWorld* p0, MATH.n* p1, float p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe PHYSICS.CRigidBody* RigidBodyConstructor(PHYSICS.CRigidBody* p0, std.c* p1, std.c* p2, CGameObject* p3);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe PHYSICS.CPhysicsObject* PhysicsObjectConstructor(PHYSICS.CPhysicsObject* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool MatrixEquals(MATH.SMatrix16* p0, MATH.SMatrix16* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void GameObjectUpdate(CGameObject* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void PhysicsObjectUpdate(PHYSICS.CPhysicsObject* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void GameObjectRender(CGameObject* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe CGameObject* GameObjectConstructor(CGameObject* p0, std.c* p1, MATH.n p2);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void BaseObjectSetState(CBaseObject* p0, int p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void GameObjectSetState(CGameObject* p0, int p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void PhysicsObjectAttach(PHYSICS.CPhysicsObject* p0, CGameObject* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe PHYSICS.CPhysicsObject* PhysicsObjectConstructor(PHYSICS.CPhysicsObject* p0, PHYSICS.CPhysicsObject* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe CGameObject* GameObjectConstructor(CGameObject* p0, CGameObject* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			[return: MarshalAs (UnmanagedType.I1)]
 			public extern static unsafe bool GameObjectParseLine(CGameObject* p0, std.c* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void RigidBodyDestructor(PHYSICS.CRigidBody* p0);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static unsafe void GameObjectWrite(CGameObject* p0, std.l* p1);
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static void GlobalShutdown();
 
-			[MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+			[DllImport ("engine")]
 			[SuppressUnmanagedCodeSecurity]
 			public extern static uint _WinMainCRTStartup();
 
