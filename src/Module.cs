@@ -1535,6 +1535,7 @@ internal partial class Module {
 			/// emit.
 			/// </summary>
 			public unsafe static int CodecvtUnshift(std.bw* self, int* st, sbyte* _First1, sbyte* _Last1, sbyte** _Dest) {
+				*(int*)_Dest = (int)_First1;
 				return 3;
 			}
 
