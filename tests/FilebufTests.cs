@@ -55,6 +55,11 @@ public unsafe class FilebufTests {
 		var unopened = (std.bj*)Engine.New(92U);
 		Module.FilebufInit(unopened, null, 0);
 		Assert.Equal(new[] { 0, (int)unopened + 8, (int)unopened + 24, 0 }, new[] { (int)*(sbyte*)((long)unopened + 84L), Field(unopened, 16L), Field(unopened, 32L), Field(unopened, 88L) });
+
+		std.bj* destroyed = Open(path, &Overflow);
+		Module.fwrite(Engine.Text("pit"), 1U, 3U, (_iobuf*)Field(destroyed, 88L));
+		Module.FilebufDeletingDestructor(destroyed, 0U);
+		Assert.Equal("pit", File.ReadAllText(path));
 		File.Delete(path);
 	}
 
