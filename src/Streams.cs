@@ -1,4 +1,3 @@
-using System;
 using System.Runtime.InteropServices;
 
 internal partial class Module {

@@ -1,5 +1,3 @@
-using System;
-
 internal partial class Module {
 			/// <summary>
 			/// Assigns _Count characters of _Right from _Off on, at most as many as remain. An offset
