@@ -11,7 +11,7 @@
  * - The engine and renderer part only records each call in the trace that engine_trace() returns
  *   and clears, as does every destructor, release and throw.
  *
- * Names that libc also has (free, setvbuf, fwrite, fflush, fclose) are defined here with the
+ * Names that libc also has (free, setvbuf, fwrite, fclose) are defined here with the
  * module's meaning; libc's are reached through dlsym(RTLD_NEXT, ...), so stdio.h and stdlib.h
  * stay out. memcmp, strlen, memmove and memchr are answered by libc itself.
  */
