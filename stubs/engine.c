@@ -41,7 +41,8 @@ static void record(const char *format, ...)
 		trace_length += n;
 		trace[trace_length++] = '\n';
 		trace[trace_length] = 0;
-	}
+	} else
+		trace[trace_length] = 0;
 }
 
 const char *engine_trace(void)
