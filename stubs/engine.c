@@ -40,9 +40,8 @@ static void record(const char *format, ...)
 	if (n > 0 && trace_length + n < sizeof trace - 1) {
 		trace_length += n;
 		trace[trace_length++] = '\n';
-		trace[trace_length] = 0;
-	} else
-		trace[trace_length] = 0;
+	}
+	trace[trace_length] = 0;
 }
 
 const char *engine_trace(void)
